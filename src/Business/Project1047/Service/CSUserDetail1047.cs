@@ -12,7 +12,7 @@ namespace Project1047.Business.Service
 		/// <summary>Returns the UserDetail1047 of the user.</summary>
 		public CEUserDetail1047s GetByForeignKey(int authUserID, int User_ID)
 		{
-			return Query<CEUserDetail1047s>(new CSFilter().Where("User_ID = {0}", User_ID), null, true, 0, 1);
+			return GetByForeignKey(authUserID, User_ID, enColUserDetail1047.User_ID, true, 0, 1);
 		}
 
 		/// <summary>Returns the UserDetail1047 of the user, sorted and paged.</summary>
